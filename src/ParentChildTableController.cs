@@ -1,0 +1,99 @@
+using Services.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Web.Http;
+namespace Services.Controllers
+{
+    public class ParentChildTableController : ApiController
+    {
+        [HttpGet]
+        public IEnumerable<ParentChildTable> GetChilde1()
+        {
+            using (Database1Entities entities = new Database1Entities())
+            {
+                return entities.ParentChildTables.ToList();
+            }
+
+        }
+        [HttpGet]
+
+        public HttpResponseMessage GetChilde1(int id)
+        {
+            using (Database1Entities entities = new Database1Entities())
+            {
+                var entity = entities.ParentChildTables.FirstOrDefault(e => e.Child_ID == id);
+
+                if (entity != null)
+                {
+                    return Request.CreateResponse(HttpStatusCode.OK, entity);
+                }
+                else
+                {
+                    return Request.CreateErrorResponse(HttpStatusCode.NotFound, "Notice with Id " + id.ToString() + " not found");
+                }
+            }
+        }
+
+        [HttpPost]
+
+        public HttpResponseMessage PostChilde1([FromBody]ParentChildTable Childe1)
+
+        {
+            try
+            {
+                using (Database1Entities entities = new Database1Entities())
+                {
+                    entities.ParentChildTables.Add(Childe1);
+                    entities.SaveChanges();
+                    var message = Request.CreateResponse(HttpStatusCode.Created, Childe1);
+                    message.Headers.Location = new Uri(Request.RequestUri.ToString().TrimEnd('/') + "/" + Childe1.Child_ID.ToString());
+                    return message;
+
+                }
+            }
+            catch (Exception ex)
+            {
+                return Request.CreateErrorResponse(HttpStatusCode.BadRequest, ex);
+            }
+        }
+
+        [HttpPut]
+
+        public HttpResponseMessage PutChilde1(int id, [FromBody]ParentChildTable Childe1)
+        {
+            try
+            {
+                using (Database1Entities entities = new Database1Entities())
+                {
+                    var entity = entities.ParentChildTables.FirstOrDefault(e => e.Child_ID == id);
+                    if (entity == null)
+                    {
+                        return Request.CreateErrorResponse(HttpStatusCode.NotFound, "Notice with Id " + id.ToString() + " not found to update");
+                    }
+
+                    else
+                    {
+
+                        entity.Child_ID = Childe1.Child_ID;
+                        entity.User_ID = Childe1.User_ID;
+                        entity.Class_ID = Childe1.Class_ID;
+                        entity.StdName = Childe1.StdName;
+
+                        entities.SaveChanges();
+                        return Request.CreateResponse(HttpStatusCode.OK, entity);
+
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return Request.CreateErrorResponse(HttpStatusCode.BadRequest, ex);
+            }
+        }
+
+    }
+
+}
