@@ -1,0 +1,10 @@
+-- Schema of Database1, one table for each set of Models/Database1Entities.cs.
+CREATE TABLE AttendanceTables (Std_ID INT NOT NULL PRIMARY KEY, Child_ID INT NULL, Date DATETIME NULL, Month TEXT NULL, Status TEXT NULL, Class_ID INT NULL);
+CREATE TABLE ClassLectureTables (Lecture_ID INT NOT NULL PRIMARY KEY, User_ID INT NULL, Class_ID INT NULL, Subject TEXT NULL, LecStatus TEXT NULL);
+CREATE TABLE ClassTables (Class_ID INT NOT NULL PRIMARY KEY, ClassName TEXT NULL);
+CREATE TABLE ExamTables (Exam_ID INT NOT NULL PRIMARY KEY, ExamType TEXT NULL, ExamDate DATETIME NULL);
+CREATE TABLE FeeStructureTables (Fee_ID INT NOT NULL PRIMARY KEY, Class_ID INT NULL, Fee DECIMAL(18,2) NULL);
+CREATE TABLE LeaveTables (Leave_ID INT NOT NULL PRIMARY KEY, LeaveType TEXT NULL, leav_Description TEXT NULL, Child_ID INT NULL, LeaveDate DATETIME NULL, LeaveStatus TEXT NULL);
+CREATE TABLE MeetingsTables (Meeting_ID INT NOT NULL PRIMARY KEY, User_ID INT NULL, meet_Description TEXT NULL);
+CREATE TABLE NoticeBoardTables (Notice_ID INT NOT NULL PRIMARY KEY, NoticeDate DATETIME NULL, NoticeText TEXT NULL, Class_ID INT NULL);
+CREATE TABLE ParentChildTables (Child_ID INT NOT NULL PRIMARY KEY, User_ID INT NULL, Class_ID INT NULL, StdName TEXT NULL);
