@@ -50,7 +50,7 @@ namespace Services.Controllers
                     entities.SaveChanges();
 
                     var message = Request.CreateResponse(HttpStatusCode.Created, Attend);
-                    message.Headers.Location = new Uri(Request.RequestUri + Attend.Std_ID.ToString());
+                    message.Headers.Location = new Uri(Request.RequestUri.ToString().TrimEnd('/') + "/" + Attend.Std_ID.ToString());
                     return message;
                 }
             }

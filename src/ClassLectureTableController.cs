@@ -50,7 +50,7 @@ namespace Services.Controllers
                     entities.SaveChanges();
 
                     var message = Request.CreateResponse(HttpStatusCode.Created, ClassLec);
-                    message.Headers.Location = new Uri(Request.RequestUri + ClassLec.Lecture_ID.ToString());
+                    message.Headers.Location = new Uri(Request.RequestUri.ToString().TrimEnd('/') + "/" + ClassLec.Lecture_ID.ToString());
                     return message;
                 }
             }
