@@ -75,7 +75,7 @@ namespace Services.Controllers
                     }
                     else
                     {
-                        attend.Std_ID = Attend.Std_ID;
+                        attend.Std_ID = id;
                         attend.Child_ID = Attend.Child_ID;
                         attend.Date = Attend.Date;
                         attend.Month = Attend.Month;

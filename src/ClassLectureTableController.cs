@@ -75,7 +75,7 @@ namespace Services.Controllers
                     }
                     else
                     {
-                        classlec.Lecture_ID = ClassLec.Lecture_ID;
+                        classlec.Lecture_ID = id;
                         classlec.User_ID = ClassLec.User_ID;
                         classlec.Class_ID = ClassLec.Class_ID;
                         classlec.Subject = ClassLec.Subject;

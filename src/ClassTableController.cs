@@ -75,7 +75,7 @@ namespace Services.Controllers
 
                     else
                     {
-                        entity.Class_ID = Class.Class_ID;
+                        entity.Class_ID = id;
                         entity.ClassName = Class.ClassName;
                         entities.SaveChanges();
                         return Request.CreateResponse(HttpStatusCode.OK, entity);

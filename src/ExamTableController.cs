@@ -77,7 +77,7 @@ namespace Services.Controllers
 
                     else
                     {
-                        entity.Exam_ID = Exam.Exam_ID;
+                        entity.Exam_ID = id;
                         entity.ExamType = Exam.ExamType;
                         entity.ExamDate = Exam.ExamDate;
                         entities.SaveChanges();

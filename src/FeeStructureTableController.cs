@@ -76,7 +76,7 @@ namespace Services.Controllers
 
                     else
                     {
-                        entity.Fee_ID = Fee.Fee_ID;
+                        entity.Fee_ID = id;
                         entity.Class_ID = Fee.Class_ID;
                         entity.Fee = Fee.Fee;
                         entities.SaveChanges();

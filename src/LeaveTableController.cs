@@ -76,7 +76,7 @@ namespace Services.Controllers
 
                     else
                     { 
-                        entity.Leave_ID = Leave.Leave_ID;
+                        entity.Leave_ID = id;
                         entity.LeaveType = Leave.LeaveType;
                         entity.leav_Description = Leave.leav_Description;
                         entity.Child_ID = Leave.Child_ID;

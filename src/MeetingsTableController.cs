@@ -77,7 +77,7 @@ namespace Services.Controllers
                     else
                     {  
 
-                        entity.Meeting_ID = Meet.Meeting_ID;
+                        entity.Meeting_ID = id;
                         entity.User_ID = Meet.User_ID;
                         entity.meet_Description = Meet.meet_Description;
                        

@@ -77,7 +77,7 @@ namespace Services.Controllers
                     else
                     {
 
-                        entity.Notice_ID = Notice.Notice_ID;
+                        entity.Notice_ID = id;
                         entity.NoticeDate = Notice.NoticeDate;
                         entity.NoticeText = Notice.NoticeText;
                         entity.Class_ID = Notice.Class_ID;

@@ -77,7 +77,7 @@ namespace Services.Controllers
                     else
                     {
 
-                        entity.Child_ID = Childe1.Child_ID;
+                        entity.Child_ID = id;
                         entity.User_ID = Childe1.User_ID;
                         entity.Class_ID = Childe1.Class_ID;
                         entity.StdName = Childe1.StdName;

@@ -99,7 +99,9 @@ namespace Services.Tests
 
                 Assert.Equal(HttpStatusCode.Created, Send(client, HttpMethod.Post, route, "{\"" + key + "\":1}").StatusCode);
                 Assert.Equal(HttpStatusCode.BadRequest, Send(client, HttpMethod.Post, route, "{\"" + key + "\":1}").StatusCode);
-                Assert.Equal(HttpStatusCode.BadRequest, Send(client, HttpMethod.Put, route + "/1", "{\"" + key + "\":2}").StatusCode);
+                var keyless = Send(client, HttpMethod.Put, route + "/1", "{}");
+                Assert.Equal(HttpStatusCode.OK, keyless.StatusCode);
+                Assert.Equal(1, (int)Body(keyless)[key]);
             }
         }
 
