@@ -10,7 +10,7 @@ namespace Services.Controllers
     public class ParentChildTableController : ApiController
     {
         [HttpGet]
-        public IEnumerable<ParentChildTable> GetChilde1()
+        public IEnumerable<ParentChildTable> GetChild()
         {
             using (Database1Entities entities = new Database1Entities())
             {
@@ -20,7 +20,7 @@ namespace Services.Controllers
         }
         [HttpGet]
 
-        public HttpResponseMessage GetChilde1(int id)
+        public HttpResponseMessage GetChild(int id)
         {
             using (Database1Entities entities = new Database1Entities())
             {
@@ -39,17 +39,17 @@ namespace Services.Controllers
 
         [HttpPost]
 
-        public HttpResponseMessage PostChilde1([FromBody]ParentChildTable Childe1)
+        public HttpResponseMessage PostChild([FromBody]ParentChildTable Child)
 
         {
             try
             {
                 using (Database1Entities entities = new Database1Entities())
                 {
-                    entities.ParentChildTables.Add(Childe1);
+                    entities.ParentChildTables.Add(Child);
                     entities.SaveChanges();
-                    var message = Request.CreateResponse(HttpStatusCode.Created, Childe1);
-                    message.Headers.Location = new Uri(Request.RequestUri.ToString().TrimEnd('/') + "/" + Childe1.Child_ID.ToString());
+                    var message = Request.CreateResponse(HttpStatusCode.Created, Child);
+                    message.Headers.Location = new Uri(Request.RequestUri.ToString().TrimEnd('/') + "/" + Child.Child_ID.ToString());
                     return message;
 
                 }
@@ -62,7 +62,7 @@ namespace Services.Controllers
 
         [HttpPut]
 
-        public HttpResponseMessage PutChilde1(int id, [FromBody]ParentChildTable Childe1)
+        public HttpResponseMessage PutChild(int id, [FromBody]ParentChildTable Child)
         {
             try
             {
@@ -78,9 +78,9 @@ namespace Services.Controllers
                     {
 
                         entity.Child_ID = id;
-                        entity.User_ID = Childe1.User_ID;
-                        entity.Class_ID = Childe1.Class_ID;
-                        entity.StdName = Childe1.StdName;
+                        entity.User_ID = Child.User_ID;
+                        entity.Class_ID = Child.Class_ID;
+                        entity.StdName = Child.StdName;
 
                         entities.SaveChanges();
                         return Request.CreateResponse(HttpStatusCode.OK, entity);
