@@ -84,7 +84,7 @@ namespace Services.Tests
         [InlineData("MeetingsTable", "Meeting_ID", "Meeting")]
         [InlineData("NoticeBoardTable", "Notice_ID", "Notice")]
         [InlineData("ParentChildTable", "Child_ID", "Notice")]
-        public void MissingIdChangedKeyAndDuplicate(string route, string key, string noun)
+        public void MissingIdDuplicateAndKeylessUpdate(string route, string key, string noun)
         {
             Clear(route);
             using (var client = Client())
